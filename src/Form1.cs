@@ -12,6 +12,7 @@ using System.Xml;
 
 using Tao.FreeGlut;
 using Tao.OpenGl;
+using Moves = _483OnlineFullWorld.Europe1483Moves;
 
 namespace _483OnlineFullWorld {
     

@@ -39,7 +39,7 @@ namespace _483OnlineFullWorld
         public static string gameTypeString = "";
         public static int mapLoads = 0;
         public static bool allowPlayTurn = true;
-        public static web webRef;
+        public static OnlineBrowserForm webRef;
 
         /// <summary>
         /// Values match positions in gameTypeList, so gameTypeList[(int)EUROPE_1430] is "e1430";

@@ -1,8 +1,6 @@
 using System.Windows.Forms;
 using System.Media;
 
-using Objects;
-using ScenarioUI;
 using Tao.OpenGl;
 using Tao.FreeGlut;
 
