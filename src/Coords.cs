@@ -9,8 +9,8 @@ namespace _483OnlineFullWorld
     /// </summary>
     internal struct Coords
     {
-        // The eight provinces in two rows of four, the 50 sea zones below them in rows of ten.
-        public static int[][] cc = grid(8, 4, 40, 100, 300, 260);
+        // The ten provinces in two rows of five, the 50 sea zones below them in rows of ten.
+        public static int[][] cc = grid(10, 5, 40, 100, 240, 260);
         public static int[][] sc = grid(50, 10, 40, 650, 340, 340);
 
         // Unit outlines by unit index: five land units, three ships, the multi marker (drawn as a

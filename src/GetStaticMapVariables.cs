@@ -8,7 +8,8 @@ namespace _483OnlineFullWorld
     /// </summary>
     class GetStaticMapVariables
     {
-        private static String[] pnames = { "serdylosk", "verkuta", "inta", "pechora", "naryanmar", "voyvoz", "ovdel", "berezova" };
+        private static String[] pnames = { "serdylosk", "verkuta", "inta", "pechora", "naryanmar", "voyvoz", "ovdel", "berezova",
+            "pionersky", "igram" };
 
         // In the order of Europe1483Moves.connectorReference, so that its tables line up by index.
         private static String[] snames = { "barents", "artic", "norwegian", "neAtlantic", "icelandstraits", "ncAtlantic",
