@@ -11,5 +11,5 @@ if ! (exec 3<>/dev/tcp/127.0.0.1/$port) 2>/dev/null; then
 fi
 dotnet build tests -v q -nologo
 export http_proxy=http://127.0.0.1:$port
-mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe \
+mono "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe \
   tests/bin/Debug/net48/483OnlineFullWorld.Tests.dll -parallel none -noshadow "$@"
