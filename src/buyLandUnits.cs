@@ -40,18 +40,11 @@ namespace _483OnlineFullWorld
 
         private void buy_Click(object sender, EventArgs e)
         {
-            int number = port.Checked ? 1 : 0;
-            foreach (NumericUpDown count in counts)
-                number += (int)count.Value;
-            if (number == 0 || !pay(number * PRICE))
-                return;
-            for (int i = 0; i < counts.Length; i++)
+            if (order(counts, toPlace, port.Checked ? 1 : 0, PRICE))
             {
-                toPlace[i] += (int)counts[i].Value;
-                counts[i].Value = 0;
+                portToPlace = portToPlace || port.Checked;
+                port.Checked = false;
             }
-            portToPlace = portToPlace || port.Checked;
-            port.Checked = false;
         }
 
         public bool isAnythingToPlace()

@@ -34,16 +34,7 @@ namespace _483OnlineFullWorld
 
         private void buy_Click(object sender, EventArgs e)
         {
-            int number = 0;
-            foreach (NumericUpDown count in counts)
-                number += (int)count.Value;
-            if (number == 0 || !pay(number * PRICE))
-                return;
-            for (int i = 0; i < counts.Length; i++)
-            {
-                toPlace[i] += (int)counts[i].Value;
-                counts[i].Value = 0;
-            }
+            order(counts, toPlace, 0, PRICE);
         }
 
         public bool isAnythingToPlace()

@@ -54,6 +54,25 @@ namespace _483OnlineFullWorld
         }
 
         /// <summary>
+        /// Pays price for each unit counted and for extra ones, adds the counts to the order and
+        /// clears them. False when nothing is counted or the money is short.
+        /// </summary>
+        protected bool order(NumericUpDown[] counts, int[] toPlace, int extra, int price)
+        {
+            int number = extra;
+            foreach (NumericUpDown count in counts)
+                number += (int)count.Value;
+            if (number == 0 || !pay(number * price))
+                return false;
+            for (int i = 0; i < counts.Length; i++)
+            {
+                toPlace[i] += (int)counts[i].Value;
+                counts[i].Value = 0;
+            }
+            return true;
+        }
+
+        /// <summary>
         /// Adds a row with a count box per name below the rule, and a button at the end.
         /// </summary>
         protected NumericUpDown[] addCounts(string[] names, Button action)

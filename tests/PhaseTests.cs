@@ -56,7 +56,7 @@ namespace _483OnlineFullWorld.Tests
         }
 
         [Fact]
-        public void ATribeHasTribalCitiesAndSkipsIncorporation()
+        public void ATribeSkipsIncorporationAndKeepsTerritoriesWithTribalCities()
         {
             using (Game game = new Game(player: 2))
             {
@@ -64,6 +64,12 @@ namespace _483OnlineFullWorld.Tests
                 Assert.True(newTribalCity.getTCity().Visible);
                 game.ToPhase(8);
                 Assert.Equal(9, PlayerInfo.phase);
+
+                Game.Get<ComboBox>(gifts.getGifts(), "nations").SelectedIndex = Array.IndexOf(Module.nNames, "france");
+                game.Click(Game.Province(ovdel));                                             // holds a tribal city
+                game.Click(Game.Province(berezova));
+                Assert.Equal("samoyedes", game.Territory("ovdel").owner);
+                Assert.Equal("france", game.Territory("berezova").owner);
             }
         }
 
