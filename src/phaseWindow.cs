@@ -22,7 +22,9 @@ namespace _483OnlineFullWorld
             Controls.Add(info);
             ClientSize = new Size(320, 95);
             FormBorderStyle = FormBorderStyle.FixedToolWindow;
+            // Top right, over the banner rather than the map or the phase menu.
             StartPosition = FormStartPosition.Manual;
+            Location = new Point(Screen.PrimaryScreen.WorkingArea.Right - 340, 30);
             Text = title;
             showMoney();
         }
