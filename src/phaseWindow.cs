@@ -98,7 +98,7 @@ namespace _483OnlineFullWorld
             return counts;
         }
 
-        protected void addButton(Button action)
+        private void addButton(Button action)
         {
             action.Location = new Point(140, ClientSize.Height + 5);
             action.Size = new Size(80, 25);
