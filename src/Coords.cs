@@ -26,9 +26,10 @@ namespace _483OnlineFullWorld
         public static int[][] shieldReference = { landShield, landShield, landShield, landShield, landShield, shipShield,
             shipShield, shipShield, landShield, new int[] { 3, 3, 9, 3, 9, 9, 3, 9 }, landShield };
 
-        // Where a unit's number is written, one x, y pair per unit index.
-        public static int[][] lblReference = { new int[] { 15, 17 }, new int[] { 15, 17 }, new int[] { 15, 17 },
-            new int[] { 15, 17 }, new int[] { 15, 17 }, new int[] { 18, 17 }, new int[] { 18, 17 }, new int[] { 18, 17 },
+        // Where a unit's number is written, one x, y pair per unit index: below the outline, which
+        // is drawn black.
+        public static int[][] lblReference = { new int[] { 10, 36 }, new int[] { 10, 36 }, new int[] { 10, 36 },
+            new int[] { 10, 36 }, new int[] { 10, 36 }, new int[] { 14, 32 }, new int[] { 14, 32 }, new int[] { 14, 32 },
             new int[] { 0, 0 }, new int[] { 0, 0 }, new int[] { 0, 0 } };
 
         // The used width of each column and height of each row of the 512-pixel background tiles.
