@@ -152,6 +152,7 @@ namespace _483OnlineFullWorld {
             resetGlobals();
             
             Gl.glDeleteTextures(1, textInt);
+            if (thisGraphics != null) thisGraphics.Dispose();
             
             close_Pop_Ups();
             
@@ -507,6 +508,7 @@ namespace _483OnlineFullWorld {
                 
             Glu.gluTessEndPolygon(tobj);
             Gl.glEndList();
+            Glu.gluDeleteTess(tobj);
 	    
             // start texture loading
             Gl.glEnable(Gl.GL_TEXTURE_2D);
@@ -574,8 +576,10 @@ namespace _483OnlineFullWorld {
         /// </summary>
         private void map_Load(Object sender, EventArgs e) {
             InitGlobals init = new InitGlobals();
-            if(! init.SetGameTypeAndGlobals())
+            if(! init.SetGameTypeAndGlobals()) {
                 Close();
+                return;
+            }
             
             // The phase menu works only when Module allows a turn to be played.
             mnuPhase.Enabled = Module.allowPlayTurn;
@@ -592,6 +596,7 @@ namespace _483OnlineFullWorld {
             if (pnames.Length <= 0 || snames.Length <= 0 || MAP_HEIGHT < 0 || MAP_WIDTH < 0) {
                 MessageBox.Show("Fatal Error: Could not load local variables.");
                 Close();
+                return;
             }
             
             // mapLoads counts map loads across the process, so glutInit runs only once even when a
@@ -2065,13 +2070,10 @@ namespace _483OnlineFullWorld {
                                     if(isShip(selBox.unitIndex)) {
                                         shipBox ship = (shipBox)selBox;
                                         
-                                        if(ship.maxLoad < land.load)
-                                            return;
-                                        
                                         int index = Array.IndexOf(snames, ship.endCountry);
-                                        // The ship's current sea must border the unit's start
-                                        // territory.
-                                        if (index >= 0 && Array.IndexOf(Moves.connectorReference[index], land.startCountry) >= 0) {
+                                        // The ship must hold at least one such unit, and its
+                                        // current sea must border the unit's start territory.
+                                        if (ship.maxLoad >= land.load && index >= 0 && Array.IndexOf(Moves.connectorReference[index], land.startCountry) >= 0) {
                                             
                                             // If the ships in the stack cannot hold the whole land
                                             // stack, the excess is split off first, with maxStack
@@ -2838,13 +2840,14 @@ namespace _483OnlineFullWorld {
             }
 
             // Entries with the same end location, type and built flag merge into one. Index 2
-            // units never merge, and ships merge only when both are empty. The merge adds to
-            // number on the unit objects themselves.
+            // units never merge, land units merge only with the same beach flag, and ships merge
+            // only when both are empty. The merge adds to number on the unit objects themselves.
             for(int i = 0; i < plotList.Count; i++) {
                 Box cur = (Box)plotList[i];
                 for(int j = i+1; j < plotList.Count; j++) {
                     Box next = (Box)plotList[j];
-                    if (cur.endCountry == next.endCountry && cur.unitIndex == next.unitIndex && cur.build == next.build && cur.unitIndex != 2) {
+                    if (cur.endCountry == next.endCountry && cur.unitIndex == next.unitIndex && cur.build == next.build && cur.unitIndex != 2
+                            && (isShip(cur.unitIndex) || ((unitBox)cur).beachland == ((unitBox)next).beachland)) {
                         if (!isShip(cur.unitIndex)) {
                             cur.number += next.number;
                             plotList.RemoveAt(j);
@@ -2953,10 +2956,10 @@ namespace _483OnlineFullWorld {
             }
             
             // send file
-            string data = "game=" + gameNumber + "&turn=" + turn + "&nation=" + nation + "&turn_file=" + doc.OuterXml;
+            string data = "game=" + gameNumber + "&turn=" + turn + "&nation=" + WebUtility.UrlEncode(nation) + "&turn_file=" + WebUtility.UrlEncode(doc.OuterXml);
             
             // The turn goes to the server as a form post with game, turn, nation and the XML in
-            // turn_file.
+            // turn_file, the text values URL-encoded.
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create("http://www.strategy-game.example/game/ptwFile2.php");
         
             request.Credentials = CredentialCache.DefaultCredentials;

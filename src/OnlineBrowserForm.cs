@@ -15,7 +15,8 @@ namespace _483OnlineFullWorld
         public System.Windows.Forms.WebBrowser online;
         /// <summary>
         /// Static so it spans navigations: set when a naval or editor page opens a map, cleared
-        /// only when my1483.php loads, so a page that completes again does not open a second map.
+        /// when my1483.php loads or that page fails, so a page that completes again does not open
+        /// a second map.
         /// </summary>
         private static bool loaded = false;
         private enum iUpdateMgr
@@ -96,8 +97,8 @@ namespace _483OnlineFullWorld
         }
 
         /// <summary>
-        /// Dispatches on the URL prefix of the loaded page. Any exception, such as a query with too
-        /// few parts or a non-numeric value, is swallowed and the page just stays shown.
+        /// Dispatches on the URL prefix of the loaded page. An exception, such as a query with too
+        /// few parts or a non-numeric value, leaves the page shown, with a message when it stops a map.
         /// </summary>
         private void online_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
         {
@@ -178,6 +179,11 @@ namespace _483OnlineFullWorld
                         playMap.Show();
                         playMap.Activate();
                     }
+                    else
+                    {
+                        loaded = false;
+                        MessageBox.Show("Could not download the game files.  Please try again.");
+                    }
                     
                 }
                 else if (url.StartsWith("http://www.strategy-game.example/my1483.php"))
@@ -220,7 +226,7 @@ namespace _483OnlineFullWorld
                     // Editor query by position: [0] number of players, [1] map type name, which
                     // must be an entry of Module.gameTypeList. Its index there becomes
                     // Module.editorAs.
-                    if (parameters.Length > 0)
+                    if (parameters.Length > 1)
                     {
                         int p;
                         if (int.TryParse(parameters[0].Split('=')[1], out p))
@@ -230,6 +236,7 @@ namespace _483OnlineFullWorld
                         else
                         {
                             MessageBox.Show("Could not determine the number of players for this game.  Please try again");
+                            loaded = false;
                             return;
                         }
                         Module.editorAsString = parameters[1].Split('=')[1];
@@ -244,6 +251,7 @@ namespace _483OnlineFullWorld
                         else
                         {
                             MessageBox.Show("Error in map type selection.  Please try again.");
+                            loaded = false;
                             return;
                         }
                                                 
@@ -251,6 +259,7 @@ namespace _483OnlineFullWorld
                     else
                     {
                         MessageBox.Show("Could not get editor parameters, please try again.");
+                        loaded = false;
                         return;
                     }
 
@@ -264,6 +273,13 @@ namespace _483OnlineFullWorld
             }
             catch (Exception)
             {
+                // loaded is still set when a naval or editor page failed; clearing it lets the page
+                // open its map when it is tried again.
+                if (loaded)
+                {
+                    loaded = false;
+                    MessageBox.Show("Could not open the map.  Please try again.");
+                }
             }
         }
 

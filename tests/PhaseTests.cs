@@ -260,6 +260,32 @@ namespace _483OnlineFullWorld.Tests
         }
 
         [Fact]
+        public void TheTurnFileKeepsLandedUnitsApartAndSendsNamesWhole()
+        {
+            using (Game game = new Game())
+            {
+                game.ToPhase(2);
+                game.RightClick(new System.Drawing.Point(82, 145));
+                ((unitBox)game.Unit("england", "infantry", "serdylosk")).childStack.beachland = true;
+                Game.Call(game.Map, "generateXML");
+                XmlNode serdylosk = Turn("england").SelectSingleNode("turn/territory[@name='serdylosk']");
+                Assert.NotNull(serdylosk.SelectSingleNode("unit[@type='infantry' and @beach='0' and @number='2']"));
+                Assert.NotNull(serdylosk.SelectSingleNode("unit[@type='infantry' and @beach='1' and @number='1']"));
+
+                Game.Set(game.Map, "nation", "england & wales");
+                Game.Call(game.Map, "generateXML");
+                Assert.Equal("england & wales", Turn("england & wales").SelectSingleNode("turn/info/@nation").Value);
+            }
+        }
+
+        static XmlDocument Turn(string nation)
+        {
+            XmlDocument turn = new XmlDocument();
+            turn.LoadXml(new WebClient().DownloadString("http://www.strategy-game.example/game/ptwFile2.php?game=1&nation=" + Uri.EscapeDataString(nation)));
+            return turn;
+        }
+
+        [Fact]
         public void HelpMenuOpensTheRulesFaqsVideosAndAbout()
         {
             using (Game game = new Game())
