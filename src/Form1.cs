@@ -631,10 +631,10 @@ namespace _483OnlineFullWorld {
             wnd_w_begin = wnd_w = map.Width;
 
             // finds my minimum zoom scaler
-            double heightRatio = ((double)MAP_WIDTH / (double)(wnd_w));
-            double widthRatio = ((double)MAP_HEIGHT / (double)(wnd_h));
-            if (heightRatio < widthRatio) MAX_ZOOM_OUT = 1/heightRatio;
-            else MAX_ZOOM_OUT = 1/widthRatio;
+            double widthRatio = ((double)MAP_WIDTH / (double)(wnd_w));
+            double heightRatio = ((double)MAP_HEIGHT / (double)(wnd_h));
+            if (widthRatio < heightRatio) MAX_ZOOM_OUT = 1/widthRatio;
+            else MAX_ZOOM_OUT = 1/heightRatio;
             MAX_ZOOM_IN = 5;
 	    
             // fills the space available
@@ -1330,16 +1330,16 @@ namespace _483OnlineFullWorld {
         }
     
         private void createLandUnits() {
-            bool[] baltcities = new bool[pnames.Length];
-            bool[] cavcities = new bool[pnames.Length];
-            bool[] catcities = new bool[pnames.Length];
-            bool[] gencities = new bool[pnames.Length];
-            bool[] inccities = new bool[pnames.Length];
+            bool[] knightShown = new bool[pnames.Length];
+            bool[] infantryShown = new bool[pnames.Length];
+            bool[] cavalryShown = new bool[pnames.Length];
+            bool[] artilleryShown = new bool[pnames.Length];
+            bool[] generalShown = new bool[pnames.Length];
             // unitOrder[unitIndex][territory] marks that a unit of that type is already shown in
             // that territory. Land types are indices 0 to 4, and tribal cities (10) skip it. Own
             // units fill it first. Another nation's unit of the same type in the same territory is
             // then not made visible, and a red multi marker (index 8) is added instead.
-            bool[][] unitOrder = { catcities, gencities, inccities, cavcities, baltcities };
+            bool[][] unitOrder = { cavalryShown, artilleryShown, generalShown, infantryShown, knightShown };
             
             XmlNode mapNode = PlayerInfo.mapInfo.SelectSingleNode("gameInfo");
             
@@ -1551,10 +1551,10 @@ namespace _483OnlineFullWorld {
         }
         
         private void createSeaUnits() {
-            bool[] cogs = new bool[snames.GetUpperBound(0) + 1];
-            bool[] gals = new bool[snames.GetUpperBound(0) + 1];
+            bool[] merchantmen = new bool[snames.GetUpperBound(0) + 1];
+            bool[] frigates = new bool[snames.GetUpperBound(0) + 1];
             bool[] sols = new bool[snames.GetUpperBound(0) + 1];
-            bool[][] unitOrder = { cogs, gals, sols };
+            bool[][] unitOrder = { merchantmen, frigates, sols };
             
             XmlNode mapNode = PlayerInfo.mapInfo.SelectSingleNode("gameInfo");
             
@@ -1873,12 +1873,12 @@ namespace _483OnlineFullWorld {
                             } else if (isShip(un.unitIndex)) { // ship
                                 int start = Array.IndexOf(snames, un.startCountry);
                                 if (start >= 0) {
-                                    if (un.unitIndex == 6) { // galleon -> 4 moves
+                                    if (un.unitIndex == 6) { // frigate -> 4 moves
                                         for (int j = 0; j < Moves.fourReference[start].Length; j++) {
                                             int ind = Array.IndexOf(snames, Moves.fourReference[start][j]);
                                             if (ind >= 0) selectedSea[ind] = true;
                                         }
-                                    } else { // cogs and sols -> 3 moves
+                                    } else { // merchantmen and sols -> 3 moves
                                         for (int j = 0; j < Moves.threeReference[start].Length; j++) {
                                             int ind = Array.IndexOf(snames, Moves.threeReference[start][j]);
                                             if (ind >= 0) selectedSea[ind] = true;
@@ -2043,12 +2043,12 @@ namespace _483OnlineFullWorld {
                                     // the ship and counts it in unloaded. beachland marks the unit
                                     // in the turn file.
                                     if (land.ship != null) {
-                                        shipBox shipList = land.ship;
-                                        for (int j = 0; j <= shipList.maxLoad; j++) {
-                                            if (shipList.shipCargo[j] == land){
-                                                shipList.shipCargo[j] = null;
-                                                shipList.usedLoad -= land.load;
-                                                shipList.unloaded += land.load;
+                                        shipBox ship = land.ship;
+                                        for (int j = 0; j <= ship.maxLoad; j++) {
+                                            if (ship.shipCargo[j] == land){
+                                                ship.shipCargo[j] = null;
+                                                ship.usedLoad -= land.load;
+                                                ship.unloaded += land.load;
                                             }
                                         }
                                         land.ship = null;
@@ -2151,12 +2151,12 @@ namespace _483OnlineFullWorld {
                                     land.top = edges[name].toY;
                                     
                                     if (land.ship != null) {
-                                        shipBox shipList = land.ship;
-                                        for (int i = 0; i <= shipList.maxLoad; i++) {
-                                            if (shipList.shipCargo[i] == land){
-                                                shipList.shipCargo[i] = null;
-                                                shipList.usedLoad -= land.load;
-                                                shipList.unloaded += land.load;
+                                        shipBox ship = land.ship;
+                                        for (int i = 0; i <= ship.maxLoad; i++) {
+                                            if (ship.shipCargo[i] == land){
+                                                ship.shipCargo[i] = null;
+                                                ship.usedLoad -= land.load;
+                                                ship.unloaded += land.load;
                                             }
                                         }
                                         land.ship = null;
@@ -2877,22 +2877,22 @@ namespace _483OnlineFullWorld {
                         if (unitNode != null && plots.unitIndex != 2) {      // duplicate
                             unitNode.Attributes.GetNamedItem("number").Value = unitNode.Attributes.GetNamedItem("number").Value + plots.number;
                         } else {                                    // new unit
-                            XmlElement unitBox = doc.CreateElement("unit");
-                            unitBox.SetAttribute("type", plots.unitType);
-                            unitBox.SetAttribute("built", build);
-                            unitBox.SetAttribute("number", plots.number + "");
-                            unitBox.SetAttribute("beach", beach);
-                            tCountryNode.AppendChild(unitBox);
+                            XmlElement unitElement = doc.CreateElement("unit");
+                            unitElement.SetAttribute("type", plots.unitType);
+                            unitElement.SetAttribute("built", build);
+                            unitElement.SetAttribute("number", plots.number + "");
+                            unitElement.SetAttribute("beach", beach);
+                            tCountryNode.AppendChild(unitElement);
                         }
                     } else {                            // doesn't exist
                         XmlElement tCountryElement = doc.CreateElement("territory");
                         tCountryElement.SetAttribute("name", country);
-                        XmlElement unitBox = doc.CreateElement("unit");
-                        unitBox.SetAttribute("type", plots.unitType);
-                        unitBox.SetAttribute("built", build);
-                        unitBox.SetAttribute("number", plots.number + "");
-                        unitBox.SetAttribute("beach", beach);
-                        tCountryElement.AppendChild(unitBox);
+                        XmlElement unitElement = doc.CreateElement("unit");
+                        unitElement.SetAttribute("type", plots.unitType);
+                        unitElement.SetAttribute("built", build);
+                        unitElement.SetAttribute("number", plots.number + "");
+                        unitElement.SetAttribute("beach", beach);
+                        tCountryElement.AppendChild(unitElement);
                         doc.DocumentElement.AppendChild(tCountryElement);
                     }
                 } else {                            // Sea Units
