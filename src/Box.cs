@@ -59,7 +59,6 @@ namespace _483OnlineFullWorld
         /// <returns></returns>
         public bool isLoaded()
         {
-            bool loaded = false;
             if (this.unitIndex != 6)
             {
                 // The loop bound is inclusive, matching the cargo slot count.
@@ -71,7 +70,7 @@ namespace _483OnlineFullWorld
                     }
                 }
             }
-            return loaded;
+            return false;
         }
 
 

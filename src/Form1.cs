@@ -73,7 +73,7 @@ namespace _483OnlineFullWorld {
         static int[] numbersText;
         static int[] characters;
         
-        static int fontOption = (int)iFontOptions.FONT_TEXTURE;
+        static iFontOptions fontOption = iFontOptions.FONT_TEXTURE;
         
         static int[] europeBack;
         // end textures
@@ -230,8 +230,7 @@ namespace _483OnlineFullWorld {
                 while(cc < Coords.cc[i].GetUpperBound(0)) {
                     // The stored outlines have y growing downward. Negating y keeps their
                     // orientation under GL's upward y.
-                    double[] coord = {Coords.cc[i][cc], -Coords.cc[i][cc+1], 0};
-                    vertex[vert] = new double[]{coord[0], coord[1], coord[2]};
+                    vertex[vert] = new double[]{Coords.cc[i][cc], -Coords.cc[i][cc+1], 0};
                     cc += 2;
                     vert += 1;
                 }
@@ -298,8 +297,7 @@ namespace _483OnlineFullWorld {
                 int sc = 0;
                 int vert = 0;
                 while(sc < Coords.sc[i].GetUpperBound(0)) {
-                    double[] coord = { Coords.sc[i][sc], -Coords.sc[i][sc+1], 0 };
-                    vertex[vert] = new double[]{coord[0], coord[1], coord[2]};
+                    vertex[vert] = new double[]{ Coords.sc[i][sc], -Coords.sc[i][sc+1], 0 };
                     
                     // find center of sea zone if label position doesn't exit
                     if (findCenter) {
@@ -398,8 +396,7 @@ namespace _483OnlineFullWorld {
                     int cc = 0;
                     int vert = 0;
                     while(cc < Coords.coordReference[i].GetUpperBound(0)) {
-                        double[] coord = {Coords.coordReference[i][cc] * UNIT_SCALING, -Coords.coordReference[i][cc+1] * UNIT_SCALING, 0};
-                        vertex[vert] = new double[]{coord[0], coord[1], coord[2]};
+                        vertex[vert] = new double[]{Coords.coordReference[i][cc] * UNIT_SCALING, -Coords.coordReference[i][cc+1] * UNIT_SCALING, 0};
                         cc += 2;
                         vert += 1;
                     }
@@ -448,8 +445,7 @@ namespace _483OnlineFullWorld {
                 int cc = 0;
                 int vert = 0;
                 while(cc < Coords.shieldReference[i].GetUpperBound(0)) {
-                    double[] coord = {Coords.shieldReference[i][cc] * UNIT_SCALING, -Coords.shieldReference[i][cc+1] * UNIT_SCALING, 0};
-                    vertex[vert] = new double[]{coord[0], coord[1], coord[2]};
+                    vertex[vert] = new double[]{Coords.shieldReference[i][cc] * UNIT_SCALING, -Coords.shieldReference[i][cc+1] * UNIT_SCALING, 0};
                     cc += 2;
                     vert += 1;
                 }
@@ -631,8 +627,8 @@ namespace _483OnlineFullWorld {
             wnd_w_begin = wnd_w = map.Width;
 
             // finds my minimum zoom scaler
-            double widthRatio = ((double)MAP_WIDTH / (double)(wnd_w));
-            double heightRatio = ((double)MAP_HEIGHT / (double)(wnd_h));
+            double widthRatio = (double)MAP_WIDTH / wnd_w;
+            double heightRatio = (double)MAP_HEIGHT / wnd_h;
             if (widthRatio < heightRatio) MAX_ZOOM_OUT = 1/widthRatio;
             else MAX_ZOOM_OUT = 1/heightRatio;
             MAX_ZOOM_IN = 5;
@@ -674,9 +670,9 @@ namespace _483OnlineFullWorld {
           // init_display.
           Glu.gluOrtho2D(0.0, width, 0, height);
           
-          hScrollBar1.Maximum = (int)(MAP_WIDTH - (double)(width / pz));
+          hScrollBar1.Maximum = (int)(MAP_WIDTH - width / pz);
           // The scrollbar maximum is the map size less the visible part in map units.
-          vScrollBar1.Maximum = (int)(MAP_HEIGHT - (double)(height / pz));
+          vScrollBar1.Maximum = (int)(MAP_HEIGHT - height / pz);
     }
         
         // when the map needs to be redrawn
@@ -776,7 +772,7 @@ namespace _483OnlineFullWorld {
                 
                 if (showNames && pz >= TEXT_ZOOM_OUT_LIMIT) {
                     
-                    if(fontOption == (int)iFontOptions.FONT_BITMAP) {
+                    if(fontOption == iFontOptions.FONT_BITMAP) {
                     
                         Gl.glColor3d(1, 1, 1);
                         if (selectedTerrName == i) Gl.glColor3d(1, 0, 0);
@@ -791,7 +787,7 @@ namespace _483OnlineFullWorld {
                         Gl.glRasterPos2i(seaLabelsX[i], -seaLabelsY[i]);
                         Glut.glutBitmapString(typeface, seaLabels[i]);
                         
-                    } else if(fontOption == (int)iFontOptions.FONT_TEXTURE) {
+                    } else if(fontOption == iFontOptions.FONT_TEXTURE) {
                         
                         drawStringTexture(seaLabels[i], seaLabelsX[i], -seaLabelsY[i]);
                         
@@ -865,13 +861,13 @@ namespace _483OnlineFullWorld {
                         Gl.glPopMatrix();
                         
                         if (pz >= TEXT_ZOOM_OUT_LIMIT) {
-                            if(fontOption == (int)iFontOptions.FONT_BITMAP) {
+                            if(fontOption == iFontOptions.FONT_BITMAP) {
                                 Gl.glColor3d(0.0, 0.0, 0.0);
                                 Gl.glRasterPos2i(tInfo[i].xLabelCoord + 2, -(tInfo[i].yLabelCoord - 15));
                                 // fort + 48 is the ASCII code of its digit, so this shows a digit
                                 // only for 0 to 9.
                                 Glut.glutBitmapCharacter(typeface, tInfo[i].fort+48);
-                            } else if(fontOption == (int)iFontOptions.FONT_TEXTURE) {
+                            } else if(fontOption == iFontOptions.FONT_TEXTURE) {
                                 int x = tInfo[i].xLabelCoord+3;
                                 int y = -(tInfo[i].yLabelCoord - 16);
                                 drawStringTexture(tInfo[i].fort.ToString(), x, y);
@@ -887,7 +883,7 @@ namespace _483OnlineFullWorld {
                         
                         Gl.glColor3d(1, 1, 1);
                         
-                        if(fontOption == (int)iFontOptions.FONT_BITMAP) {
+                        if(fontOption == iFontOptions.FONT_BITMAP) {
                             
                             Gl.glRasterPos2i(tInfo[i].xLabelCoord - 4, -(tInfo[i].yLabelCoord + 25));
                             Glut.glutBitmapString(typeface, tInfo[i].resources.ToString());
@@ -898,7 +894,7 @@ namespace _483OnlineFullWorld {
                                 Glut.glutBitmapString(typeface, tInfo[i].label);
                             }
                             
-                        } else if(fontOption == (int)iFontOptions.FONT_TEXTURE) {
+                        } else if(fontOption == iFontOptions.FONT_TEXTURE) {
                             
                             // draws white resource string
                             drawStringTexture(tInfo[i].resources.ToString(), tInfo[i].xLabelCoord - 4, -tInfo[i].yLabelCoord - 25, false);
@@ -937,12 +933,12 @@ namespace _483OnlineFullWorld {
                         
                         Gl.glColor3d(1, 1, 1);
                         
-                        if(fontOption == (int)iFontOptions.FONT_BITMAP) {
+                        if(fontOption == iFontOptions.FONT_BITMAP) {
                             
 							Gl.glRasterPos2i(thisEdge.left, -thisEdge.top);
 							Glut.glutBitmapString(Glut.GLUT_BITMAP_TIMES_ROMAN_10, thisEdge.toLabel);
                             
-                        } else if(fontOption == (int)iFontOptions.FONT_TEXTURE) {
+                        } else if(fontOption == iFontOptions.FONT_TEXTURE) {
                             
                             drawStringTexture(thisEdge.toLabel, thisEdge.left, -thisEdge.top, false);
                             
@@ -986,10 +982,10 @@ namespace _483OnlineFullWorld {
                                 // Counts of 100 or more show '#'. In texture mode a single digit
                                 // shifts 3 units right to stay centred.
                                 if(unit.number >= 100) {
-                                    Glut.glutBitmapCharacter(Glut.GLUT_BITMAP_TIMES_ROMAN_10, (int)'#');
-                                } else if(fontOption == (int)iFontOptions.FONT_BITMAP) {
+                                    Glut.glutBitmapCharacter(Glut.GLUT_BITMAP_TIMES_ROMAN_10, '#');
+                                } else if(fontOption == iFontOptions.FONT_BITMAP) {
                                     Glut.glutBitmapString(Glut.GLUT_BITMAP_TIMES_ROMAN_10, unit.number.ToString());
-                                } else if(fontOption == (int)iFontOptions.FONT_TEXTURE) {
+                                } else if(fontOption == iFontOptions.FONT_TEXTURE) {
                                     Gl.glColor3d(1, 1, 1);
                                     int numOffset = unit.number >= 10 ? 0 : 3;
                                     int x = Coords.lblReference[unit.unitIndex][0] + numOffset;
@@ -1114,8 +1110,8 @@ namespace _483OnlineFullWorld {
             hScrollBar1.Value = -(int) px;
             vScrollBar1.Value =  (int) py;
             
-            hScrollBar1.Maximum = (int) (MAP_WIDTH  - (double)(wnd_w / pz));
-            vScrollBar1.Maximum = (int) (MAP_HEIGHT - (double)(wnd_h / pz));
+            hScrollBar1.Maximum = (int) (MAP_WIDTH  - wnd_w / pz);
+            vScrollBar1.Maximum = (int) (MAP_HEIGHT - wnd_h / pz);
         }
         
         private void Reshape(int w, int h) {
@@ -1236,9 +1232,9 @@ namespace _483OnlineFullWorld {
                 if (colorList.Count > 0) {
                     curPlayer = colorList.Item(0);
                     Module.nColors[i] = new int[] { 
-                            int.Parse(curPlayer.SelectSingleNode("R").InnerText.ToString()),     // R
-                            int.Parse(curPlayer.SelectSingleNode("G").InnerText.ToString()),     // G
-                            int.Parse(curPlayer.SelectSingleNode("B").InnerText.ToString()) };   // B
+                            int.Parse(curPlayer.SelectSingleNode("R").InnerText),     // R
+                            int.Parse(curPlayer.SelectSingleNode("G").InnerText),     // G
+                            int.Parse(curPlayer.SelectSingleNode("B").InnerText) };   // B
                         
                     // myColors is set only when the player's nation has an entry in colors.xml.
                     // Nations without an entry get {1, 1, 1}.
@@ -2615,7 +2611,7 @@ namespace _483OnlineFullWorld {
     
             // Windows mouse y counts down from the top while GL viewport y counts up, hence
             // viewport[3] - y. The pick region is 5 by 5 pixels around the cursor.
-            Glu.gluPickMatrix((double) x, (double)(viewport[3] - y), 5.0, 5.0, viewport);
+            Glu.gluPickMatrix(x, viewport[3] - y, 5.0, 5.0, viewport);
     
             // Same projection as map_Resize, so one unit equals one pixel before the pick matrix
             // narrows it.
@@ -2799,7 +2795,7 @@ namespace _483OnlineFullWorld {
             if(name >= 0) {
                 Box select = (Box) units[name];
                 
-                if(select.owner == nation == true) {
+                if(select.owner == nation) {
                     selectedUnits.Add(name);
                     select.selected = true;
                 }
@@ -3078,12 +3074,10 @@ namespace _483OnlineFullWorld {
                     
                     case 7:
                         if (!PlayerInfo.isTribal) {
-                            newCity newpcity = newCity.getPCity();
-                            newpcity.Close();
+                            newCity.getPCity().Close();
                         }
                         else {
-                            newTribalCity newtcity = newTribalCity.getTCity();
-                            newtcity.Close();
+                            newTribalCity.getTCity().Close();
                         }
                         econDev econD = econDev.getEconDev();
                         econD.Show();
@@ -3091,23 +3085,20 @@ namespace _483OnlineFullWorld {
                         break;
                     
                     case 8:
-                        econDev econD2 = econDev.getEconDev();
-                        econD2.Close();
+                        econDev.getEconDev().Close();
                         Incorporation inc = Incorporation.getIncorporation();
                         inc.Show();
                         inc.Activate();
                         break;
                     case 9:
-                        Incorporation inc2 = Incorporation.getIncorporation();
-                        inc2.Close();
+                        Incorporation.getIncorporation().Close();
                         gifts gf = gifts.getGifts();
                         gf.Show();
                         gf.Activate();
                         break;
                     
                     case 10:
-                        gifts gf2 = gifts.getGifts();
-                        gf2.Close();
+                        gifts.getGifts().Close();
                         vote lastTurn = vote.getVote();
                         lastTurn.Show();
                         lastTurn.Activate();
@@ -3207,12 +3198,12 @@ namespace _483OnlineFullWorld {
         }
         
         private void lowToolStripMenuItem_Click(object sender, EventArgs e) {
-            fontOption = (int)iFontOptions.FONT_BITMAP;
+            fontOption = iFontOptions.FONT_BITMAP;
             map.Refresh();
         }
         
         private void highToolStripMenuItem_Click(object sender, EventArgs e) {
-            fontOption = (int)iFontOptions.FONT_TEXTURE;
+            fontOption = iFontOptions.FONT_TEXTURE;
             map.Refresh();
         }
         
@@ -3223,7 +3214,7 @@ namespace _483OnlineFullWorld {
             citiesToolStripMenuItem.Checked = showCities;
             namesToolStripMenuItem.Checked = showNames;
             wrapSquaresToolStripMenuItem.Checked = displayWraps;
-            lowToolStripMenuItem.Checked = fontOption == (int)iFontOptions.FONT_BITMAP;
+            lowToolStripMenuItem.Checked = fontOption == iFontOptions.FONT_BITMAP;
             highToolStripMenuItem.Checked = ! lowToolStripMenuItem.Checked;
         }
 

@@ -133,7 +133,7 @@ namespace _483OnlineFullWorld
 
                                 if (currentShip.shipCargo[j] != null)  //If that slot on the ship isn't empty
                                 {
-                                    unitBox currentTroop = (unitBox)currentShip.shipCargo[j];
+                                    unitBox currentTroop = currentShip.shipCargo[j];
 
                                     // Each filled cargo slot adds one, whatever its number field
                                     // holds.
