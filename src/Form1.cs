@@ -246,10 +246,10 @@ namespace _483OnlineFullWorld {
             
             // XmlDocument for ship positions
             XmlDocument shipXml = new XmlDocument();
-            // Game type 2 uses the full-world files, and types 0 and 1 use the Europe files.
-            if (Module.gameType == 2) {
+            // The full-world game uses the full-world files, and both Europe games the Europe files.
+            if (Module.gameType == (int)Module.iGameType.FULL_WORLD_1483) {
                 shipXml.Load("./fullWorld_ships.xml");
-            } else if (Module.gameType == 1 || Module.gameType == 0) {
+            } else if (Module.gameType == (int)Module.iGameType.EUROPE_1430 || Module.gameType == (int)Module.iGameType.EUROPE_1483) {
                 shipXml.Load("./europe_ships.xml");
             }
             XmlNode parentNode = shipXml.SelectSingleNode("positions");
@@ -717,7 +717,7 @@ namespace _483OnlineFullWorld {
         private void draw_background_and_title() {
             Gl.glEnable(Gl.GL_TEXTURE_2D);
             Gl.glColor3d(1.0, 1.0, 1.0);
-            if(Module.gameType == 2) {
+            if(Module.gameType == (int)Module.iGameType.FULL_WORLD_1483) {
                 Gl.glBindTexture(Gl.GL_TEXTURE_2D, textInt[0]);
                 Gl.glBegin(Gl.GL_QUADS);
                 Gl.glTexCoord2f(0, 0); Gl.glVertex2i(0, 0);
@@ -725,7 +725,7 @@ namespace _483OnlineFullWorld {
                 Gl.glTexCoord2f(1, 1); Gl.glVertex2i(titleWidth, -titleHeight);
                 Gl.glTexCoord2f(1, 0); Gl.glVertex2i(titleWidth, 0);
                 Gl.glEnd();
-            } else if(Module.gameType == 0 || Module.gameType == 1) {
+            } else if(Module.gameType == (int)Module.iGameType.EUROPE_1483 || Module.gameType == (int)Module.iGameType.EUROPE_1430) {
                 int curRow = 0;
                 int curCol = 0;
                 // The 35 tiles are read row by row, seven per row, so tile i sits at column i % 7
@@ -1058,7 +1058,7 @@ namespace _483OnlineFullWorld {
                     combineUnits();
                     redisplay = true;
                     break;
-                case (byte)27:   // ESCAPE
+                case (byte)Keys.Escape:
                     // Environment.Exit ends the process at once, so OnClosing and its cleanup do
                     // not run for ESC.
                     Environment.Exit(0);
@@ -1214,9 +1214,9 @@ namespace _483OnlineFullWorld {
             // colors
             XmlDocument xDocColors = new XmlDocument();
             XmlDocument xDocPositions = new XmlDocument();
-            if (Module.gameType == 2) {
+            if (Module.gameType == (int)Module.iGameType.FULL_WORLD_1483) {
                 xDocPositions.Load("./fullWorld_positions.xml");
-            } else if (Module.gameType == 1 || Module.gameType == 0) {
+            } else if (Module.gameType == (int)Module.iGameType.EUROPE_1430 || Module.gameType == (int)Module.iGameType.EUROPE_1483) {
                 xDocPositions.Load("./europe_positions.xml");
             } else {
                 MessageBox.Show("Fatal Error: Could not load positions for territories.");
@@ -1344,9 +1344,9 @@ namespace _483OnlineFullWorld {
             XmlNodeList landNodeList = landUnitNode.SelectNodes("unit[@nation=\"" + nation + "\"]");
             
             XmlDocument xDocPositions = new XmlDocument();
-            if (Module.gameType == 2) {
+            if (Module.gameType == (int)Module.iGameType.FULL_WORLD_1483) {
                 xDocPositions.Load("./fullWorld_positions.xml");
-            } else if (Module.gameType == 1 || Module.gameType == 0) {
+            } else if (Module.gameType == (int)Module.iGameType.EUROPE_1430 || Module.gameType == (int)Module.iGameType.EUROPE_1483) {
                 xDocPositions.Load("./europe_positions.xml");
             } else {
                 MessageBox.Show("Fatal Error: Could not load positions for land units.");
@@ -1562,9 +1562,9 @@ namespace _483OnlineFullWorld {
             XmlNodeList shipNodeList = shipListNode.SelectNodes("ship[@nation=\"" + nation + "\"]");
             
             XmlDocument xDocShips = new XmlDocument();
-            if (Module.gameType == 2) {
+            if (Module.gameType == (int)Module.iGameType.FULL_WORLD_1483) {
                 xDocShips.Load("./fullWorld_ships.xml");
-            } else if (Module.gameType == 1 || Module.gameType == 0) {
+            } else if (Module.gameType == (int)Module.iGameType.EUROPE_1430 || Module.gameType == (int)Module.iGameType.EUROPE_1483) {
                 xDocShips.Load("./europe_ships.xml");
             }
             
