@@ -600,11 +600,11 @@ namespace _483OnlineFullWorld {
             if (Module.mapLoads++ == 0)
                 Glut.glutInit();
 
-            // Order matters here. loadPlayerInfo sets nation, which cPicBoxes uses to pick
-            // myColors. cPicBoxes fills tInfo, which createLandUnits reads for ownership and
-            // tribal city positions. Init reads tInfo for wrap labels.
+            // Order matters here. loadPlayerInfo sets nation, which createTerritoryBoxes uses to
+            // pick myColors. createTerritoryBoxes fills tInfo, which createLandUnits reads for
+            // ownership and tribal city positions. Init reads tInfo for wrap labels.
             loadPlayerInfo();
-            cPicBoxes();
+            createTerritoryBoxes();
             
             units = new ArrayList();
             selectedUnits = new ArrayList();
@@ -1206,7 +1206,7 @@ namespace _483OnlineFullWorld {
             }
         }
         
-        private void cPicBoxes() {
+        private void createTerritoryBoxes() {
             tInfo = new terrBox[pnames.Length];
             
             XmlNode mapNode = PlayerInfo.mapInfo.SelectSingleNode("gameInfo");
@@ -2260,16 +2260,16 @@ namespace _483OnlineFullWorld {
                             
                             string countryName = getCountryName(hits, selectBuf);
                             if (countryName != "") {
-                                bool plotable = false;
-                                // plotable becomes true when another tribal city already ends in
+                                bool tribeHere = false;
+                                // tribeHere becomes true when another tribal city already ends in
                                 // the target, and that blocks the move.
-                                for (int i = 0; i < units.Count && !plotable; i++) {
+                                for (int i = 0; i < units.Count && !tribeHere; i++) {
                                     Box b = (Box)units[i];
-                                    plotable = b.unitIndex == 10 && b.endCountry == countryName && b != land;
+                                    tribeHere = b.unitIndex == 10 && b.endCountry == countryName && b != land;
                                 }
-                                if (!plotable) {
+                                if (!tribeHere) {
                                     if ((Array.IndexOf(Moves.oneReference[Array.IndexOf(pnames,land.startCountry)], countryName) >= 0 && // 1 mover
-                                        tInfo[Array.IndexOf(pnames, countryName)].owner == nation)    // Is Ally
+                                        tInfo[Array.IndexOf(pnames, countryName)].owner == nation)    // Own territory
                                         || (countryName == land.startCountry && land.startCountry == land.endCountry)) // No Move
                                     {
                                         land.left += (int)((x - mouse_down_x) / pz);
@@ -2446,20 +2446,20 @@ namespace _483OnlineFullWorld {
                             newpcity.Activate();
                         } else {
                             bool foundTribe = false;
-                            bool notFound = false;
+                            bool tribeHere = false;
                             int numTribeUnits = 0;
-                            // notFound becomes true when a tribal city already ends in the
+                            // tribeHere becomes true when a tribal city already ends in the
                             // territory. If any tribal city exists on the map, the territory also
                             // needs 5 or more of the player's units there, index 2 not counted. A
                             // new tribal city costs 50.
-                            for (int i = 0; i < units.Count && !notFound; i++) {
+                            for (int i = 0; i < units.Count && !tribeHere; i++) {
                                 Box b = (Box)units[i];
-                                notFound = b.unitIndex == 10 && b.endCountry == countryName;
+                                tribeHere = b.unitIndex == 10 && b.endCountry == countryName;
                                 if(b.unitIndex == 10) foundTribe = true;
                                 if(b.owner == nation && b.endCountry == countryName && b.unitIndex != 2)
                                     numTribeUnits += b.number;
                             }
-                            if (notFound) {
+                            if (tribeHere) {
                                 MessageBox.Show("You cannot have more than 1 Tribal City in a territory");
                             } else if (foundTribe && numTribeUnits < 5) {
                                 MessageBox.Show("You must have at least 5 units in the territory to builid a city");
